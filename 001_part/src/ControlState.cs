@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+using UnityScript.Lang;
+
+/// <summary>
+/// States of a touch-gesture control scheme; nothing in these scripts reads them.
+/// </summary>
+[Serializable]
+public enum ControlState
+{
+	WaitingForFirstTouch,
+	WaitingForSecondTouch,
+	MovingCharacter,
+	WaitingForMovement,
+	ZoomingCamera,
+	RotatingCamera,
+	WaitingForNoFingers
+}

@@ -1,0 +1,36 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+[Serializable]
+public class tutorialscript : MonoBehaviour
+{
+	public GUITexture me = default(GUITexture);
+	public GUITexture t2 = default(GUITexture);
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+		// When the tutorial animation finishes this step hides itself; only the step named t1 then
+		// starts t2.
+		if (!(me.gameObject.transform.animation.IsPlaying("tutorial")))
+		{
+			me.gameObject.active = false;
+			Debug.Log(RuntimeServices.op_Addition("name=", me.gameObject.transform.name));
+			if (me.gameObject.transform.name == "t1")
+			{
+				t2.active = true;
+				t2.animation.Play("tutorial");
+				Debug.Log("enabling t2");
+			}
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}
