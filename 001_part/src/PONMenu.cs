@@ -17,4 +17,16 @@ public class PONMenu : MonoBehaviour {
 	[System.NonSerialized]
 	public static bool backhomeswitch = false;
 
+	public void Update () {
+		// clearing stays true for one frame only, as pause1's own; backhomeswitch brings the game
+		// home with the run over.
+		clearing = false;
+		if(backhomeswitch)
+		{
+			backhomeswitch = false;
+			home = true;
+			playing = false;
+			first = false;
+		}
+	}
 }
