@@ -11,14 +11,14 @@ public class loadingScript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Switches to "first" once it is fully streamed. The number shown is the progress of
-		// "Game" times 100, so 0.42 shows 42.
+		// Switches to "first" once it is fully streamed. Until then it shows the progress of
+		// "first" times 100, so 0.42 shows 42.
 		if(Application.GetStreamProgressForLevel("first")==1){
 			Debug.Log(Application.GetStreamProgressForLevel("first").ToString());
 			Application.LoadLevel("first");
 		}
 		else{
-			percentageLoaded = (Application.GetStreamProgressForLevel("Game")*100);
+			percentageLoaded = (Application.GetStreamProgressForLevel("first")*100);
 			Debug.Log(percentageLoaded.ToString());
 			loadingUI.text = percentageLoaded.ToString();
 		}
