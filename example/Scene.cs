@@ -95,6 +95,7 @@ public class Scene
 		s.menu.AddComponent<UpdaterScript>();
 		s.menu.AddComponent<GestureDetection>();
 		s.menu.AddComponent<AudioSource>();
+		// On the menu object, not the main camera: the shop switches that camera off, and Escape must still close the shop.
 		var back = s.menu.AddComponent<backButton>();
 		(back.camshop, back.cam1, back.gui, back.tap) = (camshop, cam1, s.gui.transform, tap);
 

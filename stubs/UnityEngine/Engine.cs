@@ -215,6 +215,7 @@ namespace UnityEngine
 			Time.timeScale = 1;
 			Input.EndFrame();
 			Input.held.Clear();
+			Input.mousePosition = default;
 			Application.Reset();
 		}
 
