@@ -30,7 +30,6 @@ namespace UnityEngine
 		public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
 		public static implicit operator System.Numerics.Vector3(Vector3 v) => new System.Numerics.Vector3(v.x, v.y, v.z);
 		public static implicit operator Vector3(System.Numerics.Vector3 v) => new Vector3(v.X, v.Y, v.Z);
-		public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
 	}
 
 	public struct Vector2
@@ -48,7 +47,6 @@ namespace UnityEngine
 			t = Math.Clamp(t, 0, 1);
 			return new Vector2(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t);
 		}
-		public override string ToString() => $"({x:0.##}, {y:0.##})";
 	}
 
 	/// <summary>Counts from the top left in GUI calls, from the bottom left on the screen.</summary>
