@@ -6,8 +6,9 @@ using UnityEngine;
 var scene = Scene.Build();
 Engine.Frame();
 var before = scene.State();
+void Print() { foreach (var (key, value) in before) Console.WriteLine($"  {key}: {value}"); }
 Console.WriteLine("The menu as it stands:");
-foreach (var (key, value) in before) Console.WriteLine($"  {key}: {value}");
+Print();
 string line;
 while ((line = Console.ReadLine()) != null)
 {
@@ -26,7 +27,7 @@ while ((line = Console.ReadLine()) != null)
 		case "back": scene.Back(); break;
 		case "frames" when words.Length > 1 && int.TryParse(words[1], out var n): Engine.Frames(n); break;
 		case "show":
-			foreach (var (key, value) in before) Console.WriteLine($"  {key}: {value}");
+			Print();
 			continue;
 		default:
 			Console.WriteLine("  commands: tap NAME, back, hit NAME, frames N, show");

@@ -191,7 +191,8 @@ public class SceneryTests : Game
 		Application.streamProgress["first"] = 1;
 		Step();
 		Assert.Equal("first", Application.loadedLevelName);
-		Destroy(text.gameObject);
+		UnityEngine.Object.Destroy(text.gameObject);
+		Step();
 		Application.loadedLevelName = null;
 		var picture = Add<GUITexture>("splash");
 		picture.gameObject.AddComponent<splash>();
@@ -199,12 +200,6 @@ public class SceneryTests : Game
 		Assert.Equal((1250f, 1280f, null), (picture.pixelInset.width, picture.pixelInset.height, Application.loadedLevelName));
 		Step(20);
 		Assert.Equal("first", Application.loadedLevelName);
-	}
-
-	static void Destroy(GameObject g)
-	{
-		UnityEngine.Object.Destroy(g);
-		Step();
 	}
 
 	[Fact]
