@@ -35,6 +35,9 @@ public class MenuTests : Game
 		Assert.Equal((0f, "Resume"), (Time.timeScale, Text("pause")));
 		s.Tap("pause");
 		Assert.Equal((1f, "Pause"), (Time.timeScale, Text("pause")));
+		s.Tap("pause");
+		s.Tap("playButton");
+		Assert.Equal((1f, false, "Pause"), (Time.timeScale, pause1.paused, Text("pause")));
 	}
 
 	[Fact]

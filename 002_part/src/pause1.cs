@@ -114,6 +114,8 @@ public class pause1 : MonoBehaviour {
 				if(hit.transform.name == "playButton")
 					if(Input.GetTouch(0).phase == TouchPhase.Ended)
 					{
+						// A restart while paused resumes first, or the new run would stay frozen.
+						if(paused == true) togglePause();
 						UpdaterScript.backwards = false;
 						UpdaterScript.backwardsstart = UpdaterScript.backwardsstartbackup;
 						UpdaterScript.previousplane = 1;
