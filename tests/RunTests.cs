@@ -41,6 +41,8 @@ public class RunTests : Game
 		var kid = Kid();
 		UpdaterScript.backwards = UpdaterScript.backwardsattacking = true;
 		var obstacles = Obstacles(kid);
+		var bare = Make<obstaclecollider>("obstacle without radar", kid, 70);
+		bare.GetComponent<obstaclecollider>().iRadar = null;
 		PONMenu.playing = true;
 		Step();
 		foreach (var g in obstacles)
@@ -50,6 +52,9 @@ public class RunTests : Game
 			Run(kid, g);
 			Assert.Equal((true, false, true), (PONMenu.playing, UpdaterScript.doublelife, kid.animation.IsPlaying("N-Run")));
 		}
+		UpdaterScript.doublelife = true;
+		Run(kid, bare);
+		Assert.True(PONMenu.playing);
 		Assert.All(Scene.made.FindAll(g => g.name is "halos" or "gauge"), g => Assert.False(g.active));
 	}
 

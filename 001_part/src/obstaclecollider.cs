@@ -37,8 +37,10 @@ public class obstaclecollider : MonoBehaviour {
 				// gauge and halos are hidden.
 				UpdaterScript.doublelife=false;
 				UpdaterScript.doublelifefirst=true;
-				iRadar.animation.Stop();
-				iRadar.animation.Play("N-Run");
+				if(iRadar != null){
+					iRadar.animation.Stop();
+					iRadar.animation.Play("N-Run");
+				}
 				halos.active = false;
 				gauge.active = false;
 			}
