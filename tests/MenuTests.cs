@@ -4,7 +4,7 @@ using Xunit;
 public class MenuTests : Game
 {
 	[Fact]
-	public void Job01_PlayStartsOrRestartsTheRun()
+	public void PlayStartsOrRestartsTheRun()
 	{
 		PlayerPrefs.SetInt("High_Score", 4);
 		PlayerPrefs.SetInt("Total_Coin", 10);
@@ -27,7 +27,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void Job02_PauseAndResume()
+	public void PauseAndResume()
 	{
 		var s = Scene.Build();
 		Step();
@@ -41,7 +41,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void Job03_HomeFromARunOrAfterIt()
+	public void HomeFromARunOrAfterIt()
 	{
 		var s = Scene.Build();
 		Step();
@@ -59,7 +59,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void Job04_RateOpensTheMarket()
+	public void RateOpensTheMarket()
 	{
 		PlayerPrefs.SetInt("High_Score", 1);
 		var s = Scene.Build();
@@ -70,7 +70,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void Job05_ShopOpensAndEscapeClosesIt()
+	public void ShopOpensAndEscapeClosesIt()
 	{
 		PlayerPrefs.SetInt("Total_Coin", 42);
 		var s = Scene.Build();
@@ -83,7 +83,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void Job06_EscapeQuitsAtHomeAndGoesBackToMenuOnAndroid()
+	public void EscapeQuitsAtHomeAndGoesBackToMenuOnAndroid()
 	{
 		var s = Scene.Build();
 		Add<backToMenu>("menu key");
@@ -97,7 +97,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void Job07_BuyAnUpgrade()
+	public void BuyAnUpgrade()
 	{
 		PlayerPrefs.SetInt("Total_Coin", 1200);
 		var s = Scene.Build();

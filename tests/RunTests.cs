@@ -10,7 +10,7 @@ public class RunTests : Game
 	};
 
 	[Fact]
-	public void Job09_ObstaclesEndTheRun()
+	public void ObstaclesEndTheRun()
 	{
 		var kid = Kid();
 		var spin = Scene.Obj("Spin", 0, 1, 0);
@@ -75,7 +75,7 @@ public class RunTests : Game
 	}
 
 	[Fact]
-	public void Job10_AKickSendsTheEnemyFlying()
+	public void AKickSendsTheEnemyFlying()
 	{
 		var kid = Kid();
 		var drone = Make<epadronecollider>("drone", kid, 10);
@@ -98,7 +98,7 @@ public class RunTests : Game
 	}
 
 	[Fact]
-	public void Job11_PickUps()
+	public void PickUps()
 	{
 		var s = Scene.Build();
 		Step();
@@ -119,7 +119,7 @@ public class RunTests : Game
 	}
 
 	[Fact]
-	public void Job12_LandingClearsJumpAndHit()
+	public void LandingClearsJumpAndHit()
 	{
 		var kid = Kid();
 		var knight = Scene.Obj("RoyalKnight", 5, 0, 0);
@@ -144,7 +144,7 @@ public class RunTests : Game
 	}
 
 	[Fact]
-	public void Job13_GameOverSavesTheScoreAndLoadsGameOver()
+	public void GameOverSavesTheScoreAndLoadsGameOver()
 	{
 		foreach (var gameOver in new System.Action[] { Add<collision>("a").gameOver, Add<planeplayercollision>("b").gameOver, Add<terrainCollider>("c").gameOver })
 		{
@@ -156,7 +156,7 @@ public class RunTests : Game
 	}
 
 	[Fact]
-	public void Job17_BombsAndBombersFollowTheKid()
+	public void BombsAndBombersFollowTheKid()
 	{
 		var kid = Scene.Obj("Kid", 0, 0, 0);
 		var bomb = Make<bombdrop>("Bomb(Clone)", kid, 10).GetComponent<bombdrop>();
@@ -178,7 +178,7 @@ public class RunTests : Game
 	}
 
 	[Fact]
-	public void Job18_ASpawnedCloneSoundsOnce()
+	public void ASpawnedCloneSoundsOnce()
 	{
 		var inner = Scene.Obj("inner", 0, 0, 0);
 		inner.AddComponent<Animation>();

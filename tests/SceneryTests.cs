@@ -24,7 +24,7 @@ public class SceneryTests : Game
 		}).ToList();
 
 	[Fact]
-	public void Job08_MarkersShowTheSavedLevels()
+	public void MarkersShowTheSavedLevels()
 	{
 		PlayerPrefs.SetInt("coinstate", 3);
 		PlayerPrefs.SetInt("jetstate", 5);
@@ -46,7 +46,7 @@ public class SceneryTests : Game
 	}
 
 	[Fact]
-	public void Job14_LabelsMirrorTheirValues()
+	public void LabelsMirrorTheirValues()
 	{
 		Scene.Build();
 		var speed = Add<GUIText>("speed");
@@ -83,7 +83,7 @@ public class SceneryTests : Game
 	}
 
 	[Fact]
-	public void Job15_CleanUpScriptsRemoveTheirObjects()
+	public void CleanUpScriptsRemoveTheirObjects()
 	{
 		(PONMenu.playing, PONMenu.home) = (true, false);
 		var far = Scene.Obj("far", 0, 0, 300);
@@ -122,7 +122,7 @@ public class SceneryTests : Game
 	}
 
 	[Fact]
-	public void Job16_RandomLooksFollowTheirBuckets()
+	public void RandomLooksFollowTheirBuckets()
 	{
 		UnityEngine.Random.seed = 1;
 		var tex = Enumerable.Range(0, 4).Select(i => new Texture()).ToArray();
@@ -181,7 +181,7 @@ public class SceneryTests : Game
 	}
 
 	[Fact]
-	public void Job19_LoadingAndSplashLeadToFirst()
+	public void LoadingAndSplashLeadToFirst()
 	{
 		Application.streamProgress["first"] = 0.42f;
 		var text = Add<TextMesh>("loading");
@@ -203,7 +203,7 @@ public class SceneryTests : Game
 	}
 
 	[Fact]
-	public void Job20_DraggingOrbitsTheCamera()
+	public void DraggingOrbitsTheCamera()
 	{
 		var orbit = Add<cameraViewObject>("camera", 0, 2, -10);
 		orbit.guiObject = Scene.Obj("gui", 0, 0, 0);
@@ -231,7 +231,7 @@ public class SceneryTests : Game
 	}
 
 	[Fact]
-	public void Job21_MotionAndLayout()
+	public void MotionAndLayout()
 	{
 		var bob = Add<bounce>("bob");
 		var coin = Add<coinrotation>("coin", 0, 0, 1);
@@ -257,7 +257,7 @@ public class SceneryTests : Game
 	}
 
 	[Fact]
-	public void Job22_AViewerButtonPlaysItsClip()
+	public void AViewerButtonPlaysItsClip()
 	{
 		var clips = Add<Animation>("robo");
 		clips.AddClip("loop_idle", 1, true);
@@ -276,7 +276,7 @@ public class SceneryTests : Game
 	}
 
 	[Fact]
-	public void Job23_TutorialStepsFollowEachOther()
+	public void TutorialStepsFollowEachOther()
 	{
 		var t1 = Add<GUITexture>("t1");
 		var t2 = Add<GUITexture>("t2");
@@ -297,7 +297,7 @@ public class SceneryTests : Game
 	}
 
 	[Fact]
-	public void Job24_RunClipsAndMoves()
+	public void RunClipsAndMoves()
 	{
 		var runner = Add<Animation>("runner");
 		runner.AddClip("run", 1, true);
@@ -321,7 +321,7 @@ public class SceneryTests : Game
 	}
 
 	[Fact]
-	public void Job25_ContactsAreLogged()
+	public void ContactsAreLogged()
 	{
 		var log = new StringWriter();
 		var console = Console.Out;
