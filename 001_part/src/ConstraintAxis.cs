@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
-using UnityScript.Lang;
 
 /// <summary>
 /// Names the three axes a constraint can lock to; nothing in these scripts reads them.

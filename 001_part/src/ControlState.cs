@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
-using UnityScript.Lang;
 
 /// <summary>
 /// States of a touch-gesture control scheme; nothing in these scripts reads them.

@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
-using UnityScript.Lang;
 
 [Serializable]
 public class cameraViewObject : MonoBehaviour
@@ -19,7 +17,7 @@ public class cameraViewObject : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool allowRotation = false;
+		bool pointerOverGui = false;
 		if (guiObject != null)
 		{
 			GUITexture[] components = guiObject.GetComponentsInChildren<GUITexture>();
@@ -28,12 +26,12 @@ public class cameraViewObject : MonoBehaviour
 				GUITexture component = components[counter];
 				if (component.HitTest(Input.mousePosition))
 				{
-					allowRotation = true;
+					pointerOverGui = true;
 				}
 			}
 		}
 		// Dragging is ignored while the pointer is over any GUITexture under guiObject.
-		if (!(allowRotation))
+		if (!(pointerOverGui))
 		{
 			if (Input.GetMouseButton(0) || Input.GetMouseButton(1))
 			{

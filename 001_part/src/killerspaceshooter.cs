@@ -20,7 +20,7 @@ public GameObject inner;
 		// Removed only once past z 10 and the inner spaceshooter animation has finished.
 		if (!(this.transform.position.z <= 10))
 						if (!inner.animation.IsPlaying ("spaceshooter"))
-								UnityEngine.Object.Destroy (gameObject);
+								Destroy (gameObject);
 	
 	}
 }

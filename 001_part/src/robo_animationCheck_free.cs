@@ -24,7 +24,7 @@ public class robo_animationCheck_free : MonoBehaviour {
        
     public virtual void Start ()
 	{
-		anim = GetComponent(typeof(Animation)) as Animation;
+		anim = GetComponent<Animation>();
 		// The run loop plays at four times normal speed.
 		anim["loop_run_funny"].speed = 4;
 	}

@@ -12,13 +12,13 @@ public	int rand;
 
 		// 0 to 32 gives the first material, 33 to 65 the second, 66 to 99 the third; uses
 		// Camera.main, which needs a Skybox.
-		rand = (int)Random.Range(0,100);
+		rand = Random.Range(0,100);
 		if (rand < 33)
-			(Camera.main.GetComponent(typeof(Skybox)) as Skybox).material = myMaterial1;
+			Camera.main.GetComponent<Skybox>().material = myMaterial1;
 		else if (rand < 66)
-			(Camera.main.GetComponent(typeof(Skybox)) as Skybox).material = myMaterial2;
+			Camera.main.GetComponent<Skybox>().material = myMaterial2;
 		else
-			(Camera.main.GetComponent(typeof(Skybox)) as Skybox).material = myMaterial3;
+			Camera.main.GetComponent<Skybox>().material = myMaterial3;
 	
 	
 	}

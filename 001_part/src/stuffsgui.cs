@@ -1,8 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 /// <summary>
 /// Upgrade shop for three power-ups (coin, jet, shield), each with levels 1 to 5 stored in
@@ -11,52 +8,52 @@ using UnityScript.Lang;
 [Serializable]
 public class stuffsgui : MonoBehaviour
 {
-	private Ray ray = default(Ray);
-	public RaycastHit hit = default(RaycastHit);
-	public Texture cmytex1 = default(Texture);
-	public Texture cmytex2 = default(Texture);
-	public Texture jmytex1 = default(Texture);
-	public Texture jmytex2 = default(Texture);
-	public Texture smytex1 = default(Texture);
-	public Texture smytex2 = default(Texture);
-	public Transform j1 = default(Transform);
-	public Transform j2 = default(Transform);
-	public Transform j3 = default(Transform);
-	public Transform j4 = default(Transform);
-	public Transform j5 = default(Transform);
+	private Ray ray;
+	public RaycastHit hit;
+	public Texture cmytex1;
+	public Texture cmytex2;
+	public Texture jmytex1;
+	public Texture jmytex2;
+	public Texture smytex1;
+	public Texture smytex2;
+	public Transform j1;
+	public Transform j2;
+	public Transform j3;
+	public Transform j4;
+	public Transform j5;
 	public int jetstate = 0;
-	public Transform s1 = default(Transform);
-	public Transform s2 = default(Transform);
-	public Transform s3 = default(Transform);
-	public Transform s4 = default(Transform);
-	public Transform s5 = default(Transform);
+	public Transform s1;
+	public Transform s2;
+	public Transform s3;
+	public Transform s4;
+	public Transform s5;
 	public int shieldstate = 0;
 	public int coinstate = 0;
-	public Transform c1 = default(Transform);
-	public Transform c2 = default(Transform);
-	public Transform c3 = default(Transform);
-	public Transform c4 = default(Transform);
-	public Transform c5 = default(Transform);
+	public Transform c1;
+	public Transform c2;
+	public Transform c3;
+	public Transform c4;
+	public Transform c5;
 	public int totalcoin = 0;
 	public int coinprice = 0;
 	public int jetprice = 0;
 	public int shieldprice = 0;
-	public TextMesh coingui = default(TextMesh);
-	public GUIText totalcoingui = default(GUIText);
-	public TextMesh cdist = default(TextMesh);
-	public TextMesh jdist = default(TextMesh);
-	public TextMesh sdist = default(TextMesh);
-	public TextMesh cprice = default(TextMesh);
-	public TextMesh jprice = default(TextMesh);
-	public TextMesh sprice = default(TextMesh);
-	public TextMesh cbuy = default(TextMesh);
-	public TextMesh jbuy = default(TextMesh);
-	public TextMesh sbuy = default(TextMesh);
-	public AudioClip tap = default(AudioClip);
-	public Camera cam = default(Camera);
+	public TextMesh coingui;
+	public GUIText totalcoingui;
+	public TextMesh cdist;
+	public TextMesh jdist;
+	public TextMesh sdist;
+	public TextMesh cprice;
+	public TextMesh jprice;
+	public TextMesh sprice;
+	public TextMesh cbuy;
+	public TextMesh jbuy;
+	public TextMesh sbuy;
+	public AudioClip tap;
+	public Camera cam;
 	public virtual void Start()
 	{
-		coingui.text = RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetInt("Total_Coin", 0));
+		coingui.text = string.Empty + PlayerPrefs.GetInt("Total_Coin", 0);
 		CoinStatus();
 		JetStatus();
 		ShieldStatus();
@@ -75,8 +72,7 @@ public class stuffsgui : MonoBehaviour
 		jetstate = PlayerPrefs.GetInt("jetstate", 1);
 		shieldstate = PlayerPrefs.GetInt("shieldstate", 1);
 		// Coin and jet levels add 100 m each, from 600 m at level 1 to 1000 m at level 5.
-		int coinLevel = coinstate;
-		switch (coinLevel)
+		switch (coinstate)
 		{
 		case 1:
 			cdist.text = "600 M";
@@ -112,8 +108,7 @@ public class stuffsgui : MonoBehaviour
 			coinprice = 0;
 			break;
 		}
-		int jetLevel = jetstate;
-		switch (jetLevel)
+		switch (jetstate)
 		{
 		case 1:
 			jdist.text = "600 M";
@@ -148,8 +143,7 @@ public class stuffsgui : MonoBehaviour
 			break;
 		}
 		// Shield levels add 150 m each from 400 m, so level 4 is 850 m and level 5 jumps to 1000.
-		int shieldLevel = shieldstate;
-		switch (shieldLevel)
+		switch (shieldstate)
 		{
 		case 1:
 			sdist.text = "400 M";
@@ -183,7 +177,7 @@ public class stuffsgui : MonoBehaviour
 			shieldprice = 0;
 			break;
 		}
-		coingui.text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("Total_Coin", 0), string.Empty);
+		coingui.text = PlayerPrefs.GetInt("Total_Coin", 0) + string.Empty;
 	}
 	
 	/// <summary>
@@ -203,11 +197,11 @@ public class stuffsgui : MonoBehaviour
 			PlayerPrefs.SetInt("Total_Coin", totalcoin - coinprice);
 			// Both the in-scene TextMesh and the GUIText show the new balance, e.g. 1200 - 500 =
 			// 700.
-			coingui.text = RuntimeServices.op_Addition(string.Empty, totalcoin - coinprice);
-			totalcoingui.text = RuntimeServices.op_Addition(string.Empty, totalcoin - coinprice);
+			coingui.text = string.Empty + (totalcoin - coinprice);
+			totalcoingui.text = string.Empty + (totalcoin - coinprice);
 			CoinStatus();
-			base.audio.volume = 1;
-			base.audio.PlayOneShot(tap);
+			audio.volume = 1;
+			audio.PlayOneShot(tap);
 		}
 	}
 	
@@ -221,10 +215,10 @@ public class stuffsgui : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("jetstate", PlayerPrefs.GetInt("jetstate", 1) + 1);
 			PlayerPrefs.SetInt("Total_Coin", totalcoin - jetprice);
-			coingui.text = RuntimeServices.op_Addition(string.Empty, totalcoin - jetprice);
-			totalcoingui.text = RuntimeServices.op_Addition(string.Empty, totalcoin - jetprice);
-			base.audio.volume = 1;
-			base.audio.PlayOneShot(tap);
+			coingui.text = string.Empty + (totalcoin - jetprice);
+			totalcoingui.text = string.Empty + (totalcoin - jetprice);
+			audio.volume = 1;
+			audio.PlayOneShot(tap);
 			JetStatus();
 		}
 	}
@@ -239,11 +233,11 @@ public class stuffsgui : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("shieldstate", PlayerPrefs.GetInt("shieldstate", 1) + 1);
 			PlayerPrefs.SetInt("Total_Coin", totalcoin - shieldprice);
-			coingui.text = RuntimeServices.op_Addition(string.Empty, totalcoin - shieldprice);
-			totalcoingui.text = RuntimeServices.op_Addition(string.Empty, totalcoin - shieldprice);
+			coingui.text = string.Empty + (totalcoin - shieldprice);
+			totalcoingui.text = string.Empty + (totalcoin - shieldprice);
 			ShieldStatus();
-			base.audio.volume = 1;
-			base.audio.PlayOneShot(tap);
+			audio.volume = 1;
+			audio.PlayOneShot(tap);
 		}
 	}
 	
@@ -260,23 +254,22 @@ public class stuffsgui : MonoBehaviour
 		c3.renderer.material.mainTexture = cmytex2;
 		c4.renderer.material.mainTexture = cmytex2;
 		c5.renderer.material.mainTexture = cmytex2;
-		int level = coinstate;
 		// A stored level outside 1..5 leaves all markers unlit.
-		if (level >= 1 && level <= 5)
+		if (coinstate >= 1 && coinstate <= 5)
 		{
-			if (level >= 5)
+			if (coinstate >= 5)
 			{
 				c5.renderer.material.mainTexture = cmytex1;
 			}
-			if (level >= 4)
+			if (coinstate >= 4)
 			{
 				c4.renderer.material.mainTexture = cmytex1;
 			}
-			if (level >= 3)
+			if (coinstate >= 3)
 			{
 				c3.renderer.material.mainTexture = cmytex1;
 			}
-			if (level >= 2)
+			if (coinstate >= 2)
 			{
 				c2.renderer.material.mainTexture = cmytex1;
 			}
@@ -299,22 +292,21 @@ public class stuffsgui : MonoBehaviour
 		s3.renderer.material.mainTexture = smytex2;
 		s4.renderer.material.mainTexture = smytex2;
 		s5.renderer.material.mainTexture = smytex2;
-		int level = shieldstate;
-		if (level >= 1 && level <= 5)
+		if (shieldstate >= 1 && shieldstate <= 5)
 		{
-			if (level >= 5)
+			if (shieldstate >= 5)
 			{
 				s5.renderer.material.mainTexture = smytex1;
 			}
-			if (level >= 4)
+			if (shieldstate >= 4)
 			{
 				s4.renderer.material.mainTexture = smytex1;
 			}
-			if (level >= 3)
+			if (shieldstate >= 3)
 			{
 				s3.renderer.material.mainTexture = smytex1;
 			}
-			if (level >= 2)
+			if (shieldstate >= 2)
 			{
 				s2.renderer.material.mainTexture = smytex1;
 			}
@@ -335,22 +327,21 @@ public class stuffsgui : MonoBehaviour
 		j3.renderer.material.mainTexture = jmytex2;
 		j4.renderer.material.mainTexture = jmytex2;
 		j5.renderer.material.mainTexture = jmytex2;
-		int level = jetstate;
-		if (level >= 1 && level <= 5)
+		if (jetstate >= 1 && jetstate <= 5)
 		{
-			if (level >= 5)
+			if (jetstate >= 5)
 			{
 				j5.renderer.material.mainTexture = jmytex1;
 			}
-			if (level >= 4)
+			if (jetstate >= 4)
 			{
 				j4.renderer.material.mainTexture = jmytex1;
 			}
-			if (level >= 3)
+			if (jetstate >= 3)
 			{
 				j3.renderer.material.mainTexture = jmytex1;
 			}
-			if (level >= 2)
+			if (jetstate >= 2)
 			{
 				j2.renderer.material.mainTexture = jmytex1;
 			}

@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Boo.Lang;
-using UnityScript.Lang;
 
 /// <summary>
 /// Tank obstacle that ends the run on contact with the player's pelvis bone, or uses up the extra
@@ -12,13 +10,13 @@ using UnityScript.Lang;
 [Serializable]
 public class tankcollider : MonoBehaviour
 {
-	public AudioClip manSound = default(AudioClip);
-	public AudioClip kickSound = default(AudioClip);
-	public Transform gauge = default(Transform);
-	public GameObject Kid = default(GameObject);
+	public AudioClip manSound;
+	public AudioClip kickSound;
+	public Transform gauge;
+	public GameObject Kid;
 	[NonSerialized]
 	public static bool killed = false;
-	public Transform halos = default(Transform);
+	public Transform halos;
 	public virtual void Start()
 	{
 		// Static flag, so each scene load resets it here.

@@ -1,12 +1,10 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
-using UnityScript.Lang;
 
 [Serializable]
 public class tanksound : MonoBehaviour
 {
-	public AudioClip sound = default(AudioClip);
+	public AudioClip sound;
 	public virtual void Start()
 	{
 		// Only spawned tanks named eTank(Clone) play the sound, at 60% volume.

@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
-using UnityScript.Lang;
 
 [Serializable]
 public class tilingcube : MonoBehaviour
@@ -11,7 +9,7 @@ public class tilingcube : MonoBehaviour
 	{
 		// Vertical tiling follows the world Z scale, e.g. a length of 3 gives 3 * 0.667 ≈ 2
 		// repeats.
-		transform.renderer.material.mainTextureScale = new Vector3(1, transform.lossyScale.z * ScaleToTiles);
+		transform.renderer.material.mainTextureScale = new Vector2(1, transform.lossyScale.z * ScaleToTiles);
 	}
 	
 	public virtual void Main()

@@ -1,14 +1,11 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 [Serializable]
 public class tutorialscript : MonoBehaviour
 {
-	public GUITexture me = default(GUITexture);
-	public GUITexture t2 = default(GUITexture);
+	public GUITexture me;
+	public GUITexture t2;
 	public virtual void Start()
 	{
 	}
@@ -20,7 +17,7 @@ public class tutorialscript : MonoBehaviour
 		if (!(me.gameObject.transform.animation.IsPlaying("tutorial")))
 		{
 			me.gameObject.active = false;
-			Debug.Log(RuntimeServices.op_Addition("name=", me.gameObject.transform.name));
+			Debug.Log("name=" + me.gameObject.transform.name);
 			if (me.gameObject.transform.name == "t1")
 			{
 				t2.active = true;

@@ -45,7 +45,6 @@ namespace UnityEngine
 		}
 
 		public T GetComponent<T>() where T : Component => components.OfType<T>().FirstOrDefault();
-		public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
 		public T[] GetComponentsInChildren<T>() where T : Component =>
 			Tree().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<T>()).ToArray();
 		IEnumerable<GameObject> Tree() => transform.children.SelectMany(c => c.gameObject.Tree()).Prepend(this);
@@ -74,7 +73,6 @@ namespace UnityEngine
 		public GUIElement guiElement => gameObject.guiElement;
 		public GUIText guiText => GetComponent<GUIText>();
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
-		public Component GetComponent(Type type) => gameObject.GetComponent(type);
 	}
 
 	public class Behaviour : Component

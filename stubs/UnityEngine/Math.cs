@@ -12,7 +12,6 @@ namespace UnityEngine
 			this.y = y;
 			this.z = z;
 		}
-		public Vector3(float x, float y) : this(x, y, 0) { }
 
 		public float this[int index] => index == 0 ? x : index == 1 ? y : z;
 		public static Vector3 zero => new Vector3(0, 0, 0);
